@@ -250,14 +250,12 @@ public class changeTheme : MonoBehaviour
         // the length stops changing the size holds steady.
         if(op.font == 3)
         {
-            // Worked numbers for life1. Up to 4 characters, the size is reset to 31. At 6
-            // characters, 31 becomes 27 in one frame and then stays there, since 27 is below 28.
-            // At 9 characters, one frame takes it 31, 27, 24, 21, 18. At 5 characters it stays 31,
-            // because the first step needs at least 32.
+            // Worked numbers for life1, base 32. At 5 characters, 32 becomes 28. At 9 characters,
+            // one frame takes it 32, 28, 25, 22, 19, 17.
             life1num = life1.text.Length;
             // Growing back to the base size only happens once the text is 4 characters or fewer.
             // Going from 9 characters down to 6 keeps the smaller size.
-            if (life1num <= 4) { life1.fontSize = 31; }
+            if (life1num <= 4) { life1.fontSize = 32; }
             // The cast truncates, so each step takes a little more than 10%. For example, 25 * 0.9
             // = 22.5 becomes 22.
             if (life1num > 4 && life1.fontSize >= 32) { life1.fontSize = (int)(life1.fontSize * 0.9); }
