@@ -6,7 +6,7 @@ public class TimeManager : MonoBehaviour
 	private int hour;   //时
 	private int minute; // 分
 	private int second; //秒
-	private bool startc;
+	private bool running;
 	/// <summary>
 	/// Total seconds as a float. For example, 3725.4 is shown as 01:02:05.
 	/// </summary>
@@ -23,7 +23,7 @@ public class TimeManager : MonoBehaviour
 	void Update()
 	{
 		//如果时间停止不计时
-		if (!startc)
+		if (!running)
 		{ return; }
 		//每帧的间隔时间相加
 		timeSpend = timeSpend + Time.deltaTime;
@@ -42,13 +42,13 @@ public class TimeManager : MonoBehaviour
 	/// </summary>
 	public void change()
 	{
-		if (startc == false)
+		if (running == false)
 		{
-			startc = true;
+			running = true;
 		}
 		else
 		{
-			startc = false;
+			running = false;
 		}
 	}
 
@@ -59,6 +59,6 @@ public class TimeManager : MonoBehaviour
 	{
 		timeSpend = 0;
 		text_timeSpend.text = "00:00:00";
-		startc = false;
+		running = false;
 	}
 }
