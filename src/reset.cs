@@ -16,7 +16,7 @@ public class reset : MonoBehaviour
     /// Starting life for both players. The winandlose scripts parse these texts, so they must stay
     /// plain integers.
     /// </summary>
-    int RE = 8000;
+    int startingLife = 8000;
     void Start()
     {
         
@@ -30,8 +30,8 @@ public class reset : MonoBehaviour
 
     public void reset1()
     {
-        life.text = RE.ToString();
-        life2.text = RE.ToString();
+        life.text = startingLife.ToString();
+        life2.text = startingLife.ToString();
 
         // Hides every lose screen, including the menu shown when both players lose.
         lose1.SetActive(false);
