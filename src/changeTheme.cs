@@ -306,9 +306,9 @@ public class changeTheme : MonoBehaviour
     /// The bool comes from a UI control's value. Only true acts, so a control reporting that it was
     /// turned off changes nothing and saves nothing.
     /// </summary>
-    public void changeBg1(bool Selete)
+    public void changeBg1(bool selected)
     {
-        if (Selete)
+        if (selected)
         {
             // Turning one background on and the other off keeps exactly one of the two visible.
             BG1.SetActive(true);
@@ -318,9 +318,9 @@ public class changeTheme : MonoBehaviour
         }
     }
 
-    public void changeBg2(bool Selete)
+    public void changeBg2(bool selected)
     {
-        if (Selete)
+        if (selected)
         {
             BG2.SetActive(true);
             BG1.SetActive(false);
@@ -333,9 +333,9 @@ public class changeTheme : MonoBehaviour
     /// Sets op.button before the sprite swaps, but saves only after all of them. An index missing
     /// from Theme2 throws partway through, and then nothing is saved.
     /// </summary>
-    public void changeButton1(bool Selete)
+    public void changeButton1(bool selected)
     {
-        if (Selete)
+        if (selected)
         {
             op.button = 1;
             // Theme2 holds the first button skin at indices 0 to 22. The second skin follows at 23
@@ -503,9 +503,9 @@ public class changeTheme : MonoBehaviour
         }
     }
 
-    public void changeButton2(bool Selete)
+    public void changeButton2(bool selected)
     {
-        if (Selete)
+        if (selected)
         {
             op.button = 2;
             // Every index here is the matching index in changeButton1 plus 23. For example,
@@ -672,9 +672,9 @@ public class changeTheme : MonoBehaviour
         }
     }
     // Select different fonts
-    public void changeFont1(bool Selete)
+    public void changeFont1(bool selected)
     {
-        if (Selete)
+        if (selected)
         {
             op.font = 1;
             life1.font = unitedsans;
@@ -692,9 +692,9 @@ public class changeTheme : MonoBehaviour
             SaveData();
         }
     }
-    public void changeFont2(bool Selete)
+    public void changeFont2(bool selected)
     {
-        if (Selete)
+        if (selected)
         {
             op.font = 2;
             life1.font = DS5;
@@ -710,9 +710,9 @@ public class changeTheme : MonoBehaviour
             SaveData();
         }
     }
-    public void changeFont3(bool Selete)
+    public void changeFont3(bool selected)
     {
-        if (Selete)
+        if (selected)
         {
             print("选择3");
             // Setting op.font to 3 is what turns on the per-frame resizing in Update.
