@@ -246,7 +246,7 @@ public class changeTheme : MonoBehaviour
     {
         // The checks run every frame and build on the size left by the previous frame. Within one
         // frame, each check reads the size the check above it just set, so several steps can apply
-        // at once. Each threshold sits just above the size the step before it produces, so once
+        // at once. Each threshold is the size the step before it produces, so once
         // the length stops changing the size holds steady.
         if(op.font == 3)
         {
